@@ -22,7 +22,7 @@ public class Player_Blue_Sprite : MonoBehaviour
     {
         // Enable input actions
 
-        inputActions = new Player2();
+        inputActions ??= new Player2();
         inputActions.Enable();
         // Started, performed and canceled all feed one handler; canceled reads a zero vector,
         // which stops the paddle on release.
